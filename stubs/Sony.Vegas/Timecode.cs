@@ -10,11 +10,18 @@ namespace Sony.Vegas
 	/// </summary>
 	public class Timecode
 	{
-		private readonly long units;
+		private long units;
 
 		public Timecode(double milliseconds)
 		{
 			units = (long)Math.Round(milliseconds * 10000);
+		}
+
+		private static Timecode FromUnits(long units)
+		{
+			Timecode timecode = new Timecode(0);
+			timecode.units = units;
+			return timecode;
 		}
 
 		public double ToMilliseconds()
@@ -22,8 +29,8 @@ namespace Sony.Vegas
 			return units / 10000.0;
 		}
 
-		public static Timecode operator +(Timecode a, Timecode b) { return new Timecode((a.units + b.units) / 10000.0); }
-		public static Timecode operator -(Timecode a, Timecode b) { return new Timecode((a.units - b.units) / 10000.0); }
+		public static Timecode operator +(Timecode a, Timecode b) { return FromUnits(a.units + b.units); }
+		public static Timecode operator -(Timecode a, Timecode b) { return FromUnits(a.units - b.units); }
 		public static bool operator <(Timecode a, Timecode b) { return a.units < b.units; }
 		public static bool operator >(Timecode a, Timecode b) { return a.units > b.units; }
 		public static bool operator <=(Timecode a, Timecode b) { return a.units <= b.units; }
