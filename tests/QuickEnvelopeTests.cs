@@ -48,7 +48,7 @@ namespace Tests
 		{
 			Vegas vegas = ExampleHost.Program.BuildProject(startMs, lengthMs, tracks);
 			string file = Path.Combine(folder, script);
-			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "scripts", script), file);
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "scripts", script), file, true);
 			Dialogs.Run(() => ExampleHost.Program.RunScript(file, vegas), handler);
 			return vegas;
 		}
@@ -164,7 +164,6 @@ namespace Tests
 			AssertUntouched(vegas);
 			Assert.Equal("False", Stored("AlwaysShowSettings"));
 
-			File.Delete(Path.Combine(folder, "QuickEnvelopeSettings.cs"));
 			Run("QuickEnvelopeSettings.cs", 0, 0, new int[0], dialog =>
 			{
 				Assert.False(Find<CheckBox>(dialog, "checkBoxAlwaysShowSettings").Checked);

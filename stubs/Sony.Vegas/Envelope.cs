@@ -38,7 +38,7 @@ namespace Sony.Vegas
 
 		public bool Contains(Timecode position)
 		{
-			return points.Exists(point => point.X <= position && point.X >= position);
+			return points.Exists(point => point.X.ToMilliseconds() == position.ToMilliseconds());
 		}
 
 		public void Add(EnvelopePoint point)
