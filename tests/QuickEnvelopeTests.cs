@@ -150,8 +150,10 @@ namespace Tests
 		[Fact]
 		public void SettingsOnlySavesAppliesNothingAndTheNextDialogReadsThemBack()
 		{
+			Form shown = null;
 			Vegas vegas = Run("QuickEnvelopeSettings.cs", 0, 0, new int[0], dialog =>
 			{
+				shown = dialog;
 				Assert.Equal("QuickEnvelope 2.0 - Settings", dialog.Text);
 				Assert.Equal("In-point", Find<GroupBox>(dialog, "groupBoxVolumeIn").Text);
 				Find<CheckBox>(dialog, "checkBoxAlwaysShowSettings").Checked = false;
@@ -161,6 +163,8 @@ namespace Tests
 				Assert.Equal("Save", save.Text);
 				save.PerformClick();
 			});
+			// What ShowDialog returned to the script.
+			Assert.Equal(DialogResult.OK, shown.DialogResult);
 			AssertUntouched(vegas);
 			Assert.Equal("False", Stored("AlwaysShowSettings"));
 

@@ -1376,7 +1376,7 @@ namespace QuickEnvelope
 			SaveSettings();
 
 			// Set dialog result for calling code
-			this.buttonOK.DialogResult = DialogResult.OK;
+			this.DialogResult = DialogResult.OK;
 
 			if(!settingsOnly)
 			{
