@@ -90,10 +90,12 @@ namespace QuickEnvelope
             if (leadOut.ToMilliseconds() == 0)
                 leadOut = nanosecond;
 
+            Timecode selectionLength = length;
             foreach (Track track in vegasObject.Project.Tracks)
                 if (track.IsAudio() && track.Selected)
                 {
                     // Check last event in track
+                    length = selectionLength;
                     if (PositionHasEventEnd(start + length, track))
                         length -= nanosecond;
 
