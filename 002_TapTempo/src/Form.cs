@@ -172,9 +172,11 @@ namespace TapTempo
 			}
 			else {
 				TimeSpan ts = nowDateTime - lastDateTime;
+				// Two key presses within the same clock tick count as one tap.
+				if (ts == TimeSpan.Zero)
+					return;
 				// Interval in seconds turned into beats per minute: taps 0.5 s apart give (1 /
-				// 0.5) * 60 = 120. Two taps within the same clock tick give a zero interval and an
-				// infinite reading.
+				// 0.5) * 60 = 120.
 				currentBPM = ((1.0/(ts.TotalMilliseconds/1000.0))*60);
 				++count;
 				allBPM += currentBPM;
