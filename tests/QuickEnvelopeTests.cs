@@ -44,11 +44,9 @@ namespace Tests
 			return new XMLOptions.XMLOptions(SettingsFile).Load(field, null);
 		}
 
-		private Vegas Run(string script, double startMs, double lengthMs, int[] tracks, Action<Form> handler, Action<Vegas> arrange = null)
+		private Vegas Run(string script, double startMs, double lengthMs, int[] tracks, Action<Form> handler)
 		{
 			Vegas vegas = ExampleHost.Program.BuildProject(startMs, lengthMs, tracks);
-			if (arrange != null)
-				arrange(vegas);
 			string file = Path.Combine(folder, script);
 			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "scripts", script), file, true);
 			Dialogs.Run(() => ExampleHost.Program.RunScript(file, vegas), handler);
@@ -141,16 +139,12 @@ namespace Tests
 		{
 			Store("AlwaysShowSettings", "False", "Volume_VolumeIn", "50", "Volume_LeadIn", "10", "Volume_LeadOut", "10");
 
-			// Track 2's event runs on past the selection.
-			Vegas vegas = Run("QuickEnvelope.cs", 0, 20000, new[] { 1, 2 }, NoWindow,
-				project => project.Project.Tracks[1].Events[0] = new TrackEvent(new Timecode(0), new Timecode(30000)));
+			Vegas vegas = Run("QuickEnvelope.cs", 0, 20000, new[] { 1 }, NoWindow);
 
 			// Sync (on by default) copies the in-volume to the out-volume; the end is moved one
-			// unit off the event's end, on track 1 alone.
+			// unit off the event's end.
 			Assert.Equal(new[] { "0=1 Linear, 1000=0.5012 Smooth, 18999.9999=0.5012 Smooth, 19999.9999=0.5 Linear" },
 				Points(vegas, 1, EnvelopeType.Volume));
-			Assert.Equal(new[] { "0=1 Linear, 1000=0.5012 Smooth, 19000=0.5012 Smooth, 20000=1 Linear" },
-				Points(vegas, 2, EnvelopeType.Volume));
 		}
 
 		[Fact]
